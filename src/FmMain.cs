@@ -125,9 +125,12 @@ namespace HeaderFooterEditor {
             try
             {
                 ClearAll();
-                // Blanks the open combo without letting the text change load a folder.
+                // Blanks and deselects the open combo (Mono keeps the selection when only the text is
+                // blanked, and then choosing the same set again loads nothing) without letting the
+                // change load a folder.
                 EventFlg = false;
                 menuFileOpenCombo.Text = string.Empty;
+                menuFileOpenCombo.SelectedIndex = -1;
                 EventFlg = true;
                 // ClearAll has already reset NowPattern to 1 and emptied the temp folder, so this
                 // shows blank boxes and resets the baseline.
@@ -235,10 +238,9 @@ namespace HeaderFooterEditor {
             if (folder == "") return;
             try
             {
-                // A separator would let the name reach outside the save folder. Appending "?"
-                // makes the path invalid, so creating it throws and the error message is shown
-                // instead.
-                if (folder.Contains("\\") || folder.Contains("/")) folder += "?";
+                // A separator would let the name reach outside the save folder, so such a name is
+                // refused and the error message is shown instead.
+                if (folder.Contains("\\") || folder.Contains("/")) throw new ArgumentException(folder);
                 string createPath = Path.Combine(UnitIni.PathSave, folder);
                 if (!Directory.Exists(createPath))
                 {

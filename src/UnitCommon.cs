@@ -206,9 +206,8 @@ namespace HeaderFooterEditor
 		public static bool ByteCheck(string str, int maxLen)
 		{
 			bool flgCheck = true;
-			// Encoding.Default is the machine's ANSI code page, so the byte count varies by system
-			// locale.
-			Encoding enc = Encoding.Default;
+			// The limit is the device's, so bytes are counted in the encoding of HFINST.BIN.
+			Encoding enc = UnitDef.EncodeHfinst;
 
 			// エンコードして文字数取得
 			int byteCount = enc.GetByteCount(str);

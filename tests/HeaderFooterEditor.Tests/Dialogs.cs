@@ -92,9 +92,18 @@ namespace HeaderFooterEditor.Tests
             return (T)All(form).First(c => c.Name == name);
         }
 
+        /// <summary>
+        /// メニュー項目を名前で探す（Mono の Items.Find は下の階層を探さない）
+        /// </summary>
         public static ToolStripItem MenuItem(Form form, string name)
         {
-            return form.MainMenuStrip.Items.Find(name, true).First();
+            return Items(form.MainMenuStrip.Items).First(i => i.Name == name);
+        }
+
+        private static IEnumerable<ToolStripItem> Items(ToolStripItemCollection items)
+        {
+            return items.Cast<ToolStripItem>().SelectMany(i => new[] { i }.Concat(
+                i is ToolStripDropDownItem ? Items(((ToolStripDropDownItem)i).DropDownItems) : Enumerable.Empty<ToolStripItem>()));
         }
     }
 }

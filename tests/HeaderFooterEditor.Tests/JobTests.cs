@@ -25,6 +25,7 @@ namespace HeaderFooterEditor.Tests
             foreach (string dir in Directory.GetDirectories(UnitIni.PathSave)) Directory.Delete(dir, true);
             // Mono のファイルダイアログは画像の縮小表示を作る間に閉じると止まるので、画像フォルダは空にしておく
             foreach (string file in Directory.GetFiles(UnitIni.PathImage)) File.Delete(file);
+            UnitIni.CrearFile(Path.Combine(UnitIni.PathData, "HeaderFooterEditor.ini"));
             UnitIni.LanguageSet("ja");
             UnitDef.NowPattern = 1;
             Device.Plug();
@@ -147,6 +148,208 @@ namespace HeaderFooterEditor.Tests
             }
             Assert.AreEqual("", text.Text);
             Assert.IsNotNull(Get<PictureBox>("pictureBoxH").Image);
+        }
+
+        [TestMethod]
+        public void Sets_SaveAsOpenSaveDelete()
+        {
+            Open();
+            TabControl tabs = Get<TabControl>("tabControl");
+            Get<TextBox>("textBoxH").Text = "one";
+            tabs.SelectedIndex = 2;
+            Get<TextBox>("textBoxF").Text = "three";
+            Get<RadioButton>("radioFBottom").PerformClick();
+            using (Dialogs d = new Dialogs(Dialogs.Enter("set1", "OK"), Dialogs.Press("OK")))
+            {
+                Dialogs.MenuItem(fm, "menuFileSaveAs").PerformClick();
+                Assert.AreEqual(string.Format(Resources.Msg08, "set1"), d.Shown[1]);
+            }
+            Assert.IsTrue(File.Exists(Path.Combine(UnitIni.PathSave, "set1", "EDIT.ini")));
+
+            Dialogs.MenuItem(fm, "menuFileNew").PerformClick();
+            Assert.AreEqual("", Get<TextBox>("textBoxH").Text);
+
+            ((ToolStripComboBox)Dialogs.MenuItem(fm, "menuFileOpenCombo")).SelectedItem = "set1";
+            Assert.AreEqual("one", Get<TextBox>("textBoxH").Text);
+            tabs.SelectedIndex = 2;
+            Assert.AreEqual("three", Get<TextBox>("textBoxF").Text);
+            Assert.IsTrue(Get<RadioButton>("radioFBottom").Checked);
+
+            Get<TextBox>("textBoxF").Text = "three!";
+            using (Dialogs d = new Dialogs(Dialogs.Press("Yes"), Dialogs.Press("OK")))
+            {
+                Dialogs.MenuItem(fm, "menuFileSave").PerformClick();
+                CollectionAssert.AreEqual(new[] { string.Format(Resources.Msg20, "set1"), string.Format(Resources.Msg14, "set1") }, d.Shown);
+            }
+            Assert.AreEqual("three!", File.ReadAllText(Path.Combine(UnitIni.PathSave, "set1", "F3_Text.txt"), UnitDef.EncodeTextBox));
+
+            using (Dialogs d = new Dialogs(Dialogs.Press("Yes"), Dialogs.Press("OK")))
+            {
+                ((ToolStripComboBox)Dialogs.MenuItem(fm, "menuFileDeleteCombo")).SelectedItem = "set1";
+                CollectionAssert.AreEqual(new[] { string.Format(Resources.Msg18, "set1"), string.Format(Resources.Msg19, "set1") }, d.Shown);
+            }
+            Assert.IsFalse(Directory.Exists(Path.Combine(UnitIni.PathSave, "set1")));
+        }
+
+        [TestMethod]
+        public void Sets_SaveRefusesWithoutSetAndSaveAsRefusesDefaultAndSeparatorNames()
+        {
+            Open();
+            Dialogs.MenuItem(fm, "menuFileNew").PerformClick();
+            using (Dialogs d = new Dialogs(Dialogs.Press("OK")))
+            {
+                Dialogs.MenuItem(fm, "menuFileSave").PerformClick();
+                Assert.AreEqual(Resources.Msg04, d.Shown.Single());
+            }
+            using (Dialogs d = new Dialogs(Dialogs.Press("OK"), Dialogs.Press("OK"), Dialogs.Enter("a/b", "OK"), Dialogs.Press("OK")))
+            {
+                Dialogs.MenuItem(fm, "menuFileSaveAs").PerformClick();
+                Dialogs.MenuItem(fm, "menuFileSaveAs").PerformClick();
+                Assert.AreEqual(Resources.Msg07, d.Shown[1]);
+                StringAssert.StartsWith(d.Shown[3], Resources.Err01);
+            }
+            Assert.AreEqual(0, Directory.GetDirectories(UnitIni.PathSave).Length);
+        }
+
+        [TestMethod]
+        public void Rename_AcceptedNamesBecomeCaptions()
+        {
+            Open();
+            // 全角6文字は機器の文字コードで12バイト
+            string[] names = { "あいうえおか", "B", "C", "D", "E" };
+            using (new Dialogs(f =>
+            {
+                for (int i = 0; i < 5; i++) f.Controls["tabName" + (i + 1)].Text = names[i];
+                Dialogs.Press("btnPtnChange")(f);
+            }))
+            {
+                Dialogs.MenuItem(fm, "menuPatternChange").PerformClick();
+            }
+            CollectionAssert.AreEqual(names, Get<TabControl>("tabControl").TabPages.Cast<TabPage>().Select(p => p.Text).ToArray());
+        }
+
+        [TestMethod]
+        public void Rename_RefusesLongBlankUnencodableAndRepeatedNames()
+        {
+            string[] names = { "A", "B", "C", "D", "E" };
+            names.CopyTo(UnitDef.PatternName, 0);
+            var cases = new[]
+            {
+                Tuple.Create("あいうえおかき", Resources.Msg23),
+                Tuple.Create("  ", Resources.Msg24),
+                Tuple.Create("한", Resources.Msg25),
+                Tuple.Create("A", Resources.Msg26),
+            };
+            using (FmPattern fp = new FmPattern())
+            {
+                fp.Show();
+                foreach (var c in cases)
+                {
+                    fp.Controls["tabName2"].Text = c.Item1;
+                    using (Dialogs d = new Dialogs(Dialogs.Press("OK")))
+                    {
+                        ((Button)fp.Controls["btnPtnChange"]).PerformClick();
+                        Assert.AreEqual(string.Format(c.Item2, 2), d.Shown.Single());
+                    }
+                }
+            }
+            CollectionAssert.AreEqual(names, UnitDef.PatternName);
+        }
+
+        [TestMethod]
+        public void Language_MainWindowReopensInEnglish()
+        {
+            string menuText = null;
+            ToolStripMenuItem en = null;
+            using (new Dialogs(Dialogs.Press("btnAgree"), f => Dialogs.MenuItem(f, "menuLangEn").PerformClick(),
+                Dialogs.Press("btnAgree"), Dialogs.Inspect(f =>
+                {
+                    menuText = Dialogs.MenuItem(f, "menuFile").Text;
+                    en = (ToolStripMenuItem)Dialogs.MenuItem(f, "menuLangEn");
+                })))
+            {
+                RunMain();
+            }
+            Assert.AreEqual("File", menuText);
+            Assert.IsTrue(en.Checked && !en.Enabled);
+            StringAssert.Contains(File.ReadAllText(Path.Combine(UnitIni.PathData, "HeaderFooterEditor.ini")), "LANGUAGE=en");
+        }
+
+        [TestMethod]
+        public void Info_PropertyShowsVersionAndAgreementOnlyCloses()
+        {
+            Open();
+            using (Dialogs d = new Dialogs(Dialogs.Press("OK")))
+            {
+                Dialogs.MenuItem(fm, "menuInfoProperty").PerformClick();
+                Assert.AreEqual("バージョン 1.00", d.Shown.Single());
+            }
+            bool agreeVisible = true;
+            using (Dialogs d = new Dialogs(f => { agreeVisible = f.Controls["btnAgree"].Visible; Dialogs.Press("btnClose")(f); }))
+            {
+                Dialogs.MenuItem(fm, "menuInfoAgreement").PerformClick();
+                // 閉じるだけなら Msg02 は出ない
+                Assert.AreEqual("注意事項", d.Shown.Single());
+            }
+            Assert.IsFalse(agreeVisible);
+        }
+
+        [TestMethod]
+        public void Preview_ShowsMonochromeBlocksAroundSample()
+        {
+            File.Copy(MakeImage("p.png"), Path.Combine(UnitIni.PathTemp, "H1_Image.png"));
+            Open();
+            bool shown = false;
+            string language = null;
+            using (new Dialogs(Dialogs.Inspect(f =>
+            {
+                // 画像、文字列、見本のタイトルの順に並ぶ
+                PictureBox image = Dialogs.Find<PictureBox>(f, "pictureBoxH1");
+                PictureBox text = Dialogs.Find<PictureBox>(f, "pictureBoxH2");
+                PictureBox title = Dialogs.Find<PictureBox>(f, "pictureBoxTitle");
+                shown = image.Image != null && text.Image != null && image.Top < text.Top && text.Top < title.Top;
+                Dialogs.Press("btnLanguage")(f);
+                language = f.Controls["btnLanguage"].Text;
+            })))
+            {
+                Get<Button>("btnPreview").PerformClick();
+            }
+            Assert.IsTrue(shown);
+            Assert.AreEqual(Resources.TxtLanguageJa, language);
+            foreach (string file in new[] { "H1_ImageP.bmp", "H1_TextP.bmp" })
+            {
+                using (Bitmap b = new Bitmap(Path.Combine(UnitIni.PathTemp, file)))
+                {
+                    Assert.AreEqual(PixelFormat.Format1bppIndexed, b.PixelFormat);
+                }
+            }
+        }
+
+        [TestMethod]
+        public void Transfer_WritesSlotBitmapsAndHfinst()
+        {
+            UnitIni.GetSerialNo();
+            File.Copy(MakeImage("t.png"), Path.Combine(UnitIni.PathTemp, "H1_Image.png"));
+            Open();
+            using (Dialogs d = new Dialogs(Dialogs.Press("Yes"), Dialogs.Press("OK")))
+            {
+                Get<Button>("btnTransfer").PerformClick();
+                CollectionAssert.AreEqual(new[] { Resources.Msg22, Resources.Msg11 }, d.Shown);
+            }
+            string[] lines = File.ReadAllLines(Path.Combine(UnitIni.DriveName, "HFINST.BIN"), UnitDef.EncodeHfinst);
+            Assert.AreEqual(26, lines.Length);
+            Assert.AreEqual("SER=" + Device.Serial, lines[0]);
+            // 上段は画像（200x100 を幅380の箱で高さ100）、下段は見本の文字列
+            using (Bitmap b = new Bitmap(Path.Combine(UnitIni.DriveName, "H11.bmp")))
+            {
+                Assert.AreEqual("H11=100", lines[1]);
+                Assert.AreEqual(384, b.Width);
+                Assert.AreEqual(PixelFormat.Format1bppIndexed, b.PixelFormat);
+            }
+            Assert.IsTrue(File.Exists(Path.Combine(UnitIni.DriveName, "H12.bmp")));
+            StringAssert.StartsWith(lines[2], "H12=");
+            CollectionAssert.AreEqual(new[] { "F11=0", "F12=0", "NM1=パターン１" }, lines.Skip(3).Take(3).ToArray());
+            Assert.AreEqual("NM5=パターン５", lines[25]);
         }
     }
 }

@@ -38,5 +38,22 @@ namespace HeaderFooterEditor.Tests
                 Assert.AreEqual(0, result.GetPixel(0, 3).R);
             }
         }
+
+        [TestMethod]
+        public void ToMonoCrome_WhiteSetsBitsBlackClearsThem()
+        {
+            using (Bitmap src = new Bitmap(16, 1))
+            {
+                for (int x = 0; x < 16; x++) { src.SetPixel(x, 0, x < 8 ? Color.White : Color.Black); }
+                using (Bitmap mono = UnitCommon.ToMonoCrome(src))
+                {
+                    BitmapData data = mono.LockBits(new Rectangle(0, 0, 16, 1), ImageLockMode.ReadOnly, mono.PixelFormat);
+                    byte[] row = new byte[2];
+                    System.Runtime.InteropServices.Marshal.Copy(data.Scan0, row, 0, 2);
+                    mono.UnlockBits(data);
+                    CollectionAssert.AreEqual(new byte[] { 0xFF, 0x00 }, row);
+                }
+            }
+        }
     }
 }

@@ -31,7 +31,9 @@ namespace HeaderFooterEditor
 			b = new Bitmap(widht, height);
 			graphics = Graphics.FromImage(b);
 			// CopyFromScreen grabs the screen pixels at the control's position, so any window
-			// covering the control ends up in the image.
+			// covering the control ends up in the image. Under X11 a moved or shown control is
+			// painted only when its expose event has been handled, so pending events go first.
+			Application.DoEvents();
 			graphics.CopyFromScreen(c.PointToScreen(Point.Empty), Point.Empty, c.Size);
 
 			if (flgMono)

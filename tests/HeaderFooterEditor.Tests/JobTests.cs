@@ -66,7 +66,7 @@ namespace HeaderFooterEditor.Tests
             string path = Path.Combine(dir, name);
             using (Bitmap b = new Bitmap(200, 100))
             {
-                using (Graphics g = Graphics.FromImage(b)) { g.Clear(Color.White); g.FillRectangle(Brushes.Black, 20, 20, 100, 40); }
+                using (Graphics g = Graphics.FromImage(b)) { g.Clear(Color.Black); }
                 b.Save(path, ImageFormat.Png);
             }
             return path;
@@ -299,15 +299,17 @@ namespace HeaderFooterEditor.Tests
         {
             File.Copy(MakeImage("p.png"), Path.Combine(UnitIni.PathTemp, "H1_Image.png"));
             Open();
+            // 文字列が上：画像を取り込んだ位置に文字列を動かして取り込む
+            Get<RadioButton>("radioHBottom").PerformClick();
             bool shown = false;
             string language = null;
             using (new Dialogs(Dialogs.Inspect(f =>
             {
-                // 画像、文字列、見本のタイトルの順に並ぶ
-                PictureBox image = Dialogs.Find<PictureBox>(f, "pictureBoxH1");
-                PictureBox text = Dialogs.Find<PictureBox>(f, "pictureBoxH2");
+                // 文字列、画像、見本のタイトルの順に並ぶ
+                PictureBox text = Dialogs.Find<PictureBox>(f, "pictureBoxH1");
+                PictureBox image = Dialogs.Find<PictureBox>(f, "pictureBoxH2");
                 PictureBox title = Dialogs.Find<PictureBox>(f, "pictureBoxTitle");
-                shown = image.Image != null && text.Image != null && image.Top < text.Top && text.Top < title.Top;
+                shown = image.Image != null && text.Image != null && text.Top < image.Top && image.Top < title.Top;
                 Dialogs.Press("btnLanguage")(f);
                 language = f.Controls["btnLanguage"].Text;
             })))
@@ -321,6 +323,12 @@ namespace HeaderFooterEditor.Tests
                 using (Bitmap b = new Bitmap(Path.Combine(UnitIni.PathTemp, file)))
                 {
                     Assert.AreEqual(PixelFormat.Format1bppIndexed, b.PixelFormat);
+                    // 黒い画像は半分以上が黒、見本の文字列は白地に黒い文字（画像の写り込みではない）
+                    int black = 0;
+                    for (int y = 0; y < b.Height; y++)
+                        for (int x = 0; x < b.Width; x++)
+                            if (b.GetPixel(x, y).R == 0) black++;
+                    Assert.AreEqual(file == "H1_ImageP.bmp", black * 2 > b.Width * b.Height, file);
                 }
             }
         }

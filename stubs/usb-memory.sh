@@ -9,7 +9,7 @@ set -eu
 DEVICE_NAME=HCK-601FB
 MOUNT_POINT=/$DEVICE_NAME
 MEMORY=/${DEVICE_NAME:0:1}
-DEVICES=${WMI_USB_DEVICES:-/run/hfe-usb-devices}
+DEVICES=/run/hfe-usb-devices
 
 case "${1:-}" in
   up)

@@ -76,7 +76,7 @@ namespace HeaderFooterEditor.Tests
         public void Start_AgreeOpensMainWindow_DisagreeEnds()
         {
             Form main = null;
-            using (Dialogs d = new Dialogs(Dialogs.Press("btnAgree"), Dialogs.Inspect(f => main = f)))
+            using (new Dialogs(Dialogs.Press("btnAgree"), Dialogs.Inspect(f => main = f)))
             {
                 RunMain();
                 Assert.IsInstanceOfType(main, typeof(FmMain));

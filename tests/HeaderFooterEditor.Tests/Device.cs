@@ -1,4 +1,5 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 
 namespace HeaderFooterEditor.Tests
@@ -21,6 +22,14 @@ namespace HeaderFooterEditor.Tests
             File.WriteAllText(Path.Combine(device, "serial"), Serial + "\n");
             Environment.SetEnvironmentVariable("WMI_USB_DEVICES", tree);
             UnitIni.SerialNo = string.Empty;
+        }
+
+        // README の代替 USB メモリ（stubs/usb-memory.sh）を "up" / "down" する
+        public static void Memory(string upOrDown)
+        {
+            string dir = Path.GetDirectoryName(typeof(Device).Assembly.Location);
+            while (!File.Exists(Path.Combine(dir, "stubs", "usb-memory.sh"))) dir = Path.GetDirectoryName(dir);
+            Process.Start("bash", Path.Combine(dir, "stubs", "usb-memory.sh") + " " + upOrDown).WaitForExit();
         }
     }
 }

@@ -90,6 +90,25 @@ namespace HeaderFooterEditor.Tests
         }
 
         [TestMethod]
+        public void Start_WithoutMemory_ShowsMsg01ThenHelpAndEnds()
+        {
+            Browser.Set();
+            UnitIni.DriveName = string.Empty;
+            Device.Memory("down");
+            try
+            {
+                using (Dialogs d = new Dialogs(Dialogs.Press("OK")))
+                {
+                    RunMain();
+                    Assert.AreEqual(Resources.Msg01, d.Shown.Single());
+                }
+            }
+            finally { Device.Memory("up"); }
+            Assert.AreEqual(Path.Combine(UnitIni.PathHelp, UnitIni.Language, "index.html"), Browser.Page());
+            Assert.AreEqual("", UnitIni.DriveName + UnitIni.SerialNo);
+        }
+
+        [TestMethod]
         public void Tabs_EachShowsItsOwnPattern()
         {
             Open();
@@ -292,6 +311,18 @@ namespace HeaderFooterEditor.Tests
                 Assert.AreEqual("注意事項", d.Shown.Single());
             }
             Assert.IsFalse(agreeVisible);
+        }
+
+        [TestMethod]
+        public void Info_HelpHandsPageToBrowserAndStaysOpen()
+        {
+            Browser.Set();
+            Open();
+            Dialogs.MenuItem(fm, "menuInfoHelp").PerformClick();
+            string page = Browser.Page();
+            Assert.AreEqual(Path.Combine(UnitIni.PathHelp, "ja", "index.html"), page);
+            Assert.IsTrue(File.Exists(page));
+            Assert.IsTrue(fm.Visible && Application.OpenForms.Cast<Form>().Contains(fm));
         }
 
         [TestMethod]

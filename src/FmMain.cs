@@ -238,10 +238,13 @@ namespace HeaderFooterEditor {
             if (folder == "") return;
             try
             {
-                // A separator would let the name reach outside the save folder, so such a name is
+                // A separator, or a name such as "." or ".." that stands for the save folder or its
+                // parent, would let the name reach outside the save folder, so such a name is
                 // refused and the error message is shown instead.
                 if (folder.Contains("\\") || folder.Contains("/")) throw new ArgumentException(folder);
                 string createPath = Path.Combine(UnitIni.PathSave, folder);
+                string fullPath = Path.GetFullPath(createPath).TrimEnd(Path.DirectorySeparatorChar);
+                if (Path.GetDirectoryName(fullPath) != Path.GetFullPath(UnitIni.PathSave)) throw new ArgumentException(folder);
                 if (!Directory.Exists(createPath))
                 {
                     Directory.CreateDirectory(createPath);
@@ -740,6 +743,7 @@ namespace HeaderFooterEditor {
             // The flag is set only when an image was really removed. Images are not among the
             // fields ChangedCheck compares.
             if (pBox.Image != null) UnitDef.ChangedFlg = true;
+            if (pBox.Image != null) pBox.Image.Dispose();
             pBox.Image = null;
             // The box goes back to its full 380 height so the layout swap stays symmetric.
             pBox.Height = 380;
@@ -873,12 +877,13 @@ namespace HeaderFooterEditor {
         {
             pBox.Height = 380;
             pBox.Width = 380;
-            // Loading through a stream that is then closed leaves the source file unlocked, so it
-            // can be deleted or overwritten while still displayed.
+            // The file is copied into memory and closed, so it can be deleted or overwritten while
+            // still displayed, and the image keeps the memory copy that it is read from.
             using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read))
             {
-                Image img = Image.FromStream(fs);
-                System.Windows.Forms.Clipboard.SetDataObject(img);
+                MemoryStream ms = new MemoryStream();
+                fs.CopyTo(ms);
+                Image img = Image.FromStream(ms);
                 float scaleVal;
                 if (img.Size.Width > 380)
                 {
@@ -906,6 +911,8 @@ namespace HeaderFooterEditor {
         /// </summary>
         private void DisplayToBox(int patternNo, bool origSet=true)
         {
+            if (pictureBoxH.Image != null) pictureBoxH.Image.Dispose();
+            if (pictureBoxF.Image != null) pictureBoxF.Image.Dispose();
             pictureBoxH.Image = null;
             pictureBoxF.Image = null;
             textBoxH.Clear();
@@ -1139,6 +1146,7 @@ namespace HeaderFooterEditor {
                     tBoxHeight = tBoxHeight + K0;
                     tBoxYHeight = tBoxYHeight + K0 * lenStr.Height;
                 }
+                gx.Dispose();
                 tBoxYHeight = tBoxYHeight + tBox.Margin.Vertical * 2;
                 // The box shrinks to fit its text so the bitmap has no empty bottom, up to the 380
                 // maximum. It is set back to 380 after capture.

@@ -247,6 +247,7 @@ namespace HeaderFooterEditor
         private int ImageSet(PictureBox screen, string path, int pos)
         {
             // テンプファイル読み込み時にファイルを開きっぱなしになる現象が起こるので…。
+            if (screen.Image != null) screen.Image.Dispose();
             screen.Image = null;
 
             // If the file is missing the position is returned unchanged, so the next box moves up
@@ -260,11 +261,11 @@ namespace HeaderFooterEditor
                 // イメージを表示する
                 using (FileStream stream = new FileStream(path, FileMode.Open, FileAccess.Read))
                 {
-                    // The Image is not disposed here and stays referenced by the PictureBox.
-                    Image image = Image.FromStream(stream);
-
-                    // ペイントソフトなどで情報がスムーズにならないように
-                    Clipboard.SetDataObject(image);
+                    // The Image is not disposed here and stays referenced by the PictureBox. It is
+                    // read from a copy in memory, which it keeps after the file is closed.
+                    MemoryStream memory = new MemoryStream();
+                    stream.CopyTo(memory);
+                    Image image = Image.FromStream(memory);
 
                     // The width is fixed and the height is scaled in proportion, for example
                     // 760x100 at width 380 gives a rate of 0.5 and a height of 50.

@@ -35,10 +35,13 @@ namespace HeaderFooterEditor
 			// painted only when its expose event has been handled, so pending events go first.
 			Application.DoEvents();
 			graphics.CopyFromScreen(c.PointToScreen(Point.Empty), Point.Empty, c.Size);
+			graphics.Dispose();
 
 			if (flgMono)
 			{
-				b = ToMonoCrome(b);
+				Bitmap colorBmp = b;
+				b = ToMonoCrome(colorBmp);
+				colorBmp.Dispose();
 			}
 
 			try

@@ -356,10 +356,10 @@ namespace HeaderFooterEditor
                 // 設定ファイルの保存
                 using (StreamWriter sw = new StreamWriter(IniFilePath, false, UnitDef.EncodeIni))
                 {
-                    // The full UI culture name is written, for example "ja-JP", not the two-letter
-                    // Language value. On the next start that full name is what gets passed to
-                    // LanguageSet.
-                    sw.WriteLine("LANGUAGE=" + Thread.CurrentThread.CurrentUICulture.Name);
+                    // The two-letter Language value is written, for example "ja", because the
+                    // next start passes it to LanguageSet, which copies the samples from
+                    // Sample\<Language>.
+                    sw.WriteLine("LANGUAGE=" + Language);
                     // パターン名の例：PATTERN3=パターン３
                     for (int index = 0; index < UnitDef.PATTERN_MAX; index++)
                     {
@@ -436,7 +436,7 @@ namespace HeaderFooterEditor
                                 string[] param = s2[1].Split(',');
                                 UnitDef.FontH[index] = StrToFont(
                                     param[0],
-                                    float.Parse(param[1]),
+                                    float.Parse(param[1], CultureInfo.InvariantCulture),
                                     bool.Parse(param[2]),
                                     bool.Parse(param[3]));
                             }
@@ -445,7 +445,7 @@ namespace HeaderFooterEditor
                                 string[] param = s2[1].Split(',');
                                 UnitDef.FontF[index] = StrToFont(
                                     param[0],
-                                    float.Parse(param[1]),
+                                    float.Parse(param[1], CultureInfo.InvariantCulture),
                                     bool.Parse(param[2]),
                                     bool.Parse(param[3]));
                             }
@@ -562,7 +562,7 @@ namespace HeaderFooterEditor
             string str = fnt.Name;
 
             // フォントサイズ
-            str = str + "," + fnt.Size.ToString();
+            str = str + "," + fnt.Size.ToString(CultureInfo.InvariantCulture);
 
             // ボールド体かどうか
             if (fnt.Bold) { str = str + ",true"; } else { str = str + ",false"; }
@@ -570,8 +570,8 @@ namespace HeaderFooterEditor
             // イタリック体かどうか
             if (fnt.Italic) { str = str + ",true"; } else { str = str + ",false"; }
 
-            // Size uses the current culture's ToString, and StrToFont's float.Parse reads it back
-            // under the culture active at that time.
+            // Size is written in the invariant culture, so a decimal comma cannot split it into two
+            // fields, and EditIniRead reads it back in the same culture.
             return str;
         }
 

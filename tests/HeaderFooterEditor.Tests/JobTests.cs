@@ -131,11 +131,14 @@ namespace HeaderFooterEditor.Tests
         {
             Open();
             string image = MakeImage("logo.png");
+            // 利用者がコピーしたものはクリップボードに残る
+            Clipboard.SetText("copied");
             using (Dialogs d = new Dialogs(Dialogs.Enter(image, "Open"), Dialogs.Press("Yes")))
             {
                 Get<Button>("btnImageAddH").PerformClick();
                 Assert.AreEqual(string.Format(Resources.Msg10, "logo.png"), d.Shown[1]);
             }
+            Assert.AreEqual("copied", Clipboard.GetText());
             Assert.IsNotNull(Get<PictureBox>("pictureBoxH").Image);
             Assert.IsTrue(File.Exists(Path.Combine(UnitIni.PathTemp, "H1_Image.png")));
             Assert.IsTrue(File.Exists(Path.Combine(UnitIni.PathImage, "logo.png")));
@@ -220,14 +223,18 @@ namespace HeaderFooterEditor.Tests
                 Dialogs.MenuItem(fm, "menuFileSave").PerformClick();
                 Assert.AreEqual(Resources.Msg04, d.Shown.Single());
             }
-            using (Dialogs d = new Dialogs(Dialogs.Press("OK"), Dialogs.Press("OK"), Dialogs.Enter("a/b", "OK"), Dialogs.Press("OK")))
+            using (Dialogs d = new Dialogs(Dialogs.Press("OK"), Dialogs.Press("OK"), Dialogs.Enter("a/b", "OK"), Dialogs.Press("OK"),
+                Dialogs.Enter(".", "OK"), Dialogs.Press("OK")))
             {
+                Dialogs.MenuItem(fm, "menuFileSaveAs").PerformClick();
                 Dialogs.MenuItem(fm, "menuFileSaveAs").PerformClick();
                 Dialogs.MenuItem(fm, "menuFileSaveAs").PerformClick();
                 Assert.AreEqual(Resources.Msg07, d.Shown[1]);
                 StringAssert.StartsWith(d.Shown[3], Resources.Err01);
+                // 保存フォルダそのものを指す名前も断る
+                StringAssert.StartsWith(d.Shown[5], Resources.Err01);
             }
-            Assert.AreEqual(0, Directory.GetDirectories(UnitIni.PathSave).Length);
+            Assert.AreEqual(0, Directory.GetFileSystemEntries(UnitIni.PathSave).Length);
         }
 
         [TestMethod]
@@ -332,6 +339,7 @@ namespace HeaderFooterEditor.Tests
             Open();
             // 文字列が上：画像を取り込んだ位置に文字列を動かして取り込む
             Get<RadioButton>("radioHBottom").PerformClick();
+            Clipboard.SetText("copied");
             bool shown = false;
             string language = null;
             using (new Dialogs(Dialogs.Inspect(f =>
@@ -349,6 +357,7 @@ namespace HeaderFooterEditor.Tests
             }
             Assert.IsTrue(shown);
             Assert.AreEqual(Resources.TxtLanguageJa, language);
+            Assert.AreEqual("copied", Clipboard.GetText());
             foreach (string file in new[] { "H1_ImageP.bmp", "H1_TextP.bmp" })
             {
                 using (Bitmap b = new Bitmap(Path.Combine(UnitIni.PathTemp, file)))

@@ -1,6 +1,8 @@
 using System.Linq;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using HeaderFooterEditor.Properties;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 
@@ -34,6 +36,8 @@ namespace HeaderFooterEditor.Tests
         public void Ini_SettingsAndEditIniReadBackWhatWasWritten()
         {
             UnitIni.LanguageSet("en");
+            // OS の既定の表示カルチャが残っていても、書くのは言語の二文字
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
             string[] names = { "p1", "p2", "p3", "p4", "p5" };
             names.CopyTo(UnitDef.PatternName, 0);
             UnitIni.IniWrite();
@@ -41,6 +45,9 @@ namespace HeaderFooterEditor.Tests
             UnitDef.UpDownPttnF[4] = 2;
             UnitDef.FontF[2] = new Font(Resources.TxtFontName, 20.5f, FontStyle.Bold | FontStyle.Italic);
             Directory.CreateDirectory(Path.Combine(UnitIni.PathSave, "ini"));
+            // 小数点がコンマのカルチャでもフォントの大きさは一つの欄に書かれる
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
             UnitIni.EditIniWrite("ini");
 
             new string[5].CopyTo(UnitDef.PatternName, 0);
@@ -52,7 +59,12 @@ namespace HeaderFooterEditor.Tests
             new int[] { 1, 1, 1, 1, 1 }.CopyTo(UnitDef.UpDownPttnH, 0);
             new int[] { 1, 1, 1, 1, 1 }.CopyTo(UnitDef.UpDownPttnF, 0);
             new string[5].CopyTo(UnitDef.PatternName, 0);
-            UnitIni.EditIniRead("ini");
+            using (Dialogs d = new Dialogs())
+            {
+                UnitIni.EditIniRead("ini");
+                Thread.CurrentThread.CurrentCulture = culture;
+                Assert.AreEqual(0, d.Shown.Count);
+            }
             CollectionAssert.AreEqual(names, UnitDef.PatternName);
             CollectionAssert.AreEqual(new[] { 1, 2, 1, 1, 1 }, UnitDef.UpDownPttnH);
             CollectionAssert.AreEqual(new[] { 1, 1, 1, 1, 2 }, UnitDef.UpDownPttnF);

@@ -143,9 +143,9 @@ namespace HeaderFooterEditor
             // OSの言語を取得
             CultureInfo ci = Thread.CurrentThread.CurrentCulture;
             // Only the first two letters of the culture name are compared, so "ja-JP" and any
-            // other Japanese culture select "ja" and every other culture falls back to "en". An
-            // empty culture name (the invariant culture) would make Substring throw here.
-            if (ci.Name.Substring(0, 2) == "ja")
+            // other Japanese culture select "ja" and every other culture, the invariant culture
+            // with its empty name among them, falls back to "en".
+            if (ci.Name.StartsWith("ja"))
             {
                 Language = "ja";
             }

@@ -33,6 +33,17 @@ namespace HeaderFooterEditor.Tests
         }
 
         [TestMethod]
+        public void Start_InvariantCulture_FallsBackToEnglish()
+        {
+            // LANG の無い Mono は名前の無いカルチャで始まる
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+            try { typeof(UnitIni).TypeInitializer.Invoke(null, null); }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
+            Assert.AreEqual("en", UnitIni.Language);
+        }
+
+        [TestMethod]
         public void Ini_SettingsAndEditIniReadBackWhatWasWritten()
         {
             UnitIni.LanguageSet("en");

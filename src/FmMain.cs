@@ -255,7 +255,7 @@ namespace HeaderFooterEditor {
                         string.Format(Properties.Resources.Msg05, folder), MessageBoxButtons.YesNo) == DialogResult.No) return;
                     // An existing folder is emptied only after confirmation. SaveFolder empties it
                     // again before copying.
-                    UnitIni.CrearFolder(createPath, false);
+                    UnitIni.ClearFolder(createPath, false);
                 }
                 SaveFolder(folder);
                 // The set becomes the current folder only after SaveFolder returns without
@@ -288,7 +288,7 @@ namespace HeaderFooterEditor {
                 string folder = menuFileDeleteCombo.Text;
                 // The second argument is true here and false everywhere a folder is only emptied.
                 // This suggests it removes the folder itself as well.
-                UnitIni.CrearFolder(Path.Combine(UnitIni.PathSave, folder), true);
+                UnitIni.ClearFolder(Path.Combine(UnitIni.PathSave, folder), true);
                 ((ToolStripItem)sender).PerformClick();
                 // Rebuilds both lists so the deleted folder disappears from them. The open combo
                 // is left blank even when the deleted set was the current one.
@@ -538,10 +538,10 @@ namespace HeaderFooterEditor {
         {
             // Old preview bitmaps are deleted first. A block that is now empty then has no bitmap
             // instead of showing its stale one.
-            UnitIni.CrearFile(Path.Combine(UnitIni.PathTemp, string.Format("H{0}_ImageP.bmp", UnitDef.NowPattern)));
-            UnitIni.CrearFile(Path.Combine(UnitIni.PathTemp, string.Format("F{0}_ImageP.bmp", UnitDef.NowPattern)));
-            UnitIni.CrearFile(Path.Combine(UnitIni.PathTemp, string.Format("H{0}_TextP.bmp", UnitDef.NowPattern)));
-            UnitIni.CrearFile(Path.Combine(UnitIni.PathTemp, string.Format("F{0}_TextP.bmp", UnitDef.NowPattern)));
+            UnitIni.ClearFile(Path.Combine(UnitIni.PathTemp, string.Format("H{0}_ImageP.bmp", UnitDef.NowPattern)));
+            UnitIni.ClearFile(Path.Combine(UnitIni.PathTemp, string.Format("F{0}_ImageP.bmp", UnitDef.NowPattern)));
+            UnitIni.ClearFile(Path.Combine(UnitIni.PathTemp, string.Format("H{0}_TextP.bmp", UnitDef.NowPattern)));
+            UnitIni.ClearFile(Path.Combine(UnitIni.PathTemp, string.Format("F{0}_TextP.bmp", UnitDef.NowPattern)));
             // The on-screen pattern must be in temp before capturing, because MonoFromBox reads
             // the boxes.
             TempFromBox(UnitDef.NowPattern);
@@ -580,8 +580,8 @@ namespace HeaderFooterEditor {
                 // Every instruction and slot bitmap is removed from both the drive and temp first.
                 // A slot that is empty now then has no leftover file, and the later copy without
                 // overwrite does not meet an existing file.
-                UnitIni.CrearFile(cmInstPath);
-                UnitIni.CrearFile(tempInstPath);
+                UnitIni.ClearFile(cmInstPath);
+                UnitIni.ClearFile(tempInstPath);
                 for (int i = 1; i <= 5; i++)
                 {
                     // Each pattern has two slots per side, numbered 1 for the upper block and 2
@@ -589,10 +589,10 @@ namespace HeaderFooterEditor {
                     // pattern 3.
                     for (int ip = 1; ip < 3; ip++)
                     {
-                        UnitIni.CrearFile(Path.Combine(temp, string.Format("H{0}{1}.bmp", i, ip)));
-                        UnitIni.CrearFile(Path.Combine(temp, string.Format("F{0}{1}.bmp", i, ip)));
-                        UnitIni.CrearFile(Path.Combine(driveName, string.Format("H{0}{1}.bmp", i, ip)));
-                        UnitIni.CrearFile(Path.Combine(driveName, string.Format("F{0}{1}.bmp", i, ip)));
+                        UnitIni.ClearFile(Path.Combine(temp, string.Format("H{0}{1}.bmp", i, ip)));
+                        UnitIni.ClearFile(Path.Combine(temp, string.Format("F{0}{1}.bmp", i, ip)));
+                        UnitIni.ClearFile(Path.Combine(driveName, string.Format("H{0}{1}.bmp", i, ip)));
+                        UnitIni.ClearFile(Path.Combine(driveName, string.Format("F{0}{1}.bmp", i, ip)));
                     }
                 }
             }
@@ -662,7 +662,7 @@ namespace HeaderFooterEditor {
                 // The file is written in temp and copied to the drive whole, so the device never
                 // sees one half written. The copy has no overwrite and relies on the delete above.
                 File.Copy(tempInstPath, cmInstPath);
-                UnitIni.CrearFile(tempInstPath);
+                UnitIni.ClearFile(tempInstPath);
             }
             catch (Exception ex)
             {
@@ -750,9 +750,9 @@ namespace HeaderFooterEditor {
             foreach (string iExt in ImageExtList)
             {
                 string fPath = Path.Combine(UnitIni.PathTemp, string.Format(imgSource, UnitDef.NowPattern, iExt));
-                UnitIni.CrearFile(fPath);
+                UnitIni.ClearFile(fPath);
             }
-            UnitIni.CrearFile(Path.Combine(UnitIni.PathTemp, string.Format(imgTarget, UnitDef.NowPattern)));
+            UnitIni.ClearFile(Path.Combine(UnitIni.PathTemp, string.Format(imgTarget, UnitDef.NowPattern)));
         }
 
         /// <summary>
@@ -772,15 +772,15 @@ namespace HeaderFooterEditor {
             tBox.Clear();
             tBox.Font = new Font(Properties.Resources.TxtFontName, 15f, FontStyle.Regular);
             tBox.Height = 380;
-            UnitIni.CrearFile(Path.Combine(UnitIni.PathTemp, string.Format(txtSource, UnitDef.NowPattern)));
-            UnitIni.CrearFile(Path.Combine(UnitIni.PathTemp, string.Format(txtTarget, UnitDef.NowPattern)));
+            UnitIni.ClearFile(Path.Combine(UnitIni.PathTemp, string.Format(txtSource, UnitDef.NowPattern)));
+            UnitIni.ClearFile(Path.Combine(UnitIni.PathTemp, string.Format(txtTarget, UnitDef.NowPattern)));
         }
 
         private void ClearAll()
         {
             // Empties the whole temp folder, which covers all five patterns and not only the one
             // on screen.
-            UnitIni.CrearFolder(UnitIni.PathTemp, false);
+            UnitIni.ClearFolder(UnitIni.PathTemp, false);
             ClearBoxP(pictureBoxH, "H{0}_Image{1}", "H{0}_ImageP.bmp", string.Empty);
             ClearBoxP(pictureBoxF, "F{0}_Image{1}", "F{0}_ImageP.bmp", string.Empty);
             ClearBoxT(textBoxH, "H{0}_Text.txt", "H{0}_TextP.bmp", string.Empty);
@@ -836,7 +836,7 @@ namespace HeaderFooterEditor {
             ImageSet(pBox, filepath);
             foreach (string iExt in ImageExtList)
             {
-                UnitIni.CrearFile(
+                UnitIni.ClearFile(
                     Path.Combine(UnitIni.PathTemp,
                     string.Format(constImgFile, UnitDef.NowPattern, iExt)));
             }
@@ -1009,7 +1009,7 @@ namespace HeaderFooterEditor {
             {
                 foreach (string iExt in ImageExtList)
                 {
-                    UnitIni.CrearFile(
+                    UnitIni.ClearFile(
                         Path.Combine(UnitIni.PathTemp, string.Format("H{0}_Image{1}", patternNo, iExt)));
                 }
             }
@@ -1017,14 +1017,14 @@ namespace HeaderFooterEditor {
             {
                 foreach (string iExt in ImageExtList)
                 {
-                    UnitIni.CrearFile(
+                    UnitIni.ClearFile(
                         Path.Combine(UnitIni.PathTemp, string.Format("F{0}_Image{1}", patternNo, iExt)));
                 }
             }
             string sHText = Path.Combine(UnitIni.PathTemp, string.Format("H{0}_Text.txt", patternNo));
             string sFText = Path.Combine(UnitIni.PathTemp, string.Format("F{0}_Text.txt", patternNo));
-            UnitIni.CrearFile(sHText);
-            UnitIni.CrearFile(sFText);
+            UnitIni.ClearFile(sHText);
+            UnitIni.ClearFile(sFText);
             if (textBoxH.TextLength != 0)
                 using (StreamWriter writer = new StreamWriter(sHText, false, UnitDef.EncodeTextBox))
                 {
@@ -1181,7 +1181,7 @@ namespace HeaderFooterEditor {
             string folderPath = Path.Combine(UnitIni.PathSave, folder);
             // The target folder is emptied first, because the copies below do not overwrite and
             // would fail on existing files.
-            UnitIni.CrearFolder(folderPath, false);
+            UnitIni.ClearFolder(folderPath, false);
             for (int i = 1; i <= 5; i++)
             {
                 SaveFiles(i, folderPath);

@@ -164,7 +164,7 @@ namespace HeaderFooterEditor
             PathTemp = Path.Combine(PathData, "Temp");
             // The Temp folder is deleted and recreated empty on every start, so files left over
             // from a previous run never reach the preview.
-            CrearFolder(PathTemp);
+            ClearFolder(PathTemp);
 
 
             // imageパスを作る
@@ -501,7 +501,7 @@ namespace HeaderFooterEditor
         /// <summary>
         /// フォルダの初期化
         /// </summary>
-        public static void CrearFolder(string path, bool delFol=false)
+        public static void ClearFolder(string path, bool delFol=false)
         {
             // フォルダが存在したら削除し
             if (Directory.Exists(path))
@@ -531,7 +531,7 @@ namespace HeaderFooterEditor
         /// <summary>
         /// ファイルの初期化
         /// </summary>
-        public static void CrearFile(string filePath)
+        public static void ClearFile(string filePath)
         {
             // A missing file is not an error.
             if (File.Exists(filePath)) { File.Delete(filePath); }

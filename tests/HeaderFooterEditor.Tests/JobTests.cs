@@ -21,11 +21,11 @@ namespace HeaderFooterEditor.Tests
         [TestInitialize]
         public void Init()
         {
-            UnitIni.CrearFolder(UnitIni.PathTemp);
+            UnitIni.ClearFolder(UnitIni.PathTemp);
             foreach (string dir in Directory.GetDirectories(UnitIni.PathSave)) Directory.Delete(dir, true);
             // Mono のファイルダイアログは画像の縮小表示を作る間に閉じると止まるので、画像フォルダは空にしておく
             foreach (string file in Directory.GetFiles(UnitIni.PathImage)) File.Delete(file);
-            UnitIni.CrearFile(Path.Combine(UnitIni.PathData, "HeaderFooterEditor.ini"));
+            UnitIni.ClearFile(Path.Combine(UnitIni.PathData, "HeaderFooterEditor.ini"));
             UnitIni.LanguageSet("ja");
             UnitDef.NowPattern = 1;
             Device.Plug();

@@ -47,7 +47,7 @@ namespace HeaderFooterEditor {
         public FmMain()
         {
             InitializeComponent();
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < UnitDef.PATTERN_MAX; i++)
             {
                 // PatternReset must start empty so that PatternResetSet records the designer tab
                 // captions as the defaults on its first call.
@@ -390,13 +390,13 @@ namespace HeaderFooterEditor {
         //ヘッダーイメージ追加
         private void btnImageAddH_Click(object sender, EventArgs e)
         {
-            ImageAdd(pictureBoxH, "H{0}_Image{1}");
+            ImageAdd(pictureBoxH, UnitDef.HEADER_IMAGE);
         }
 
         //フッターイメージ追加
         private void btnImageAddF_Click(object sender, EventArgs e)
         {
-            ImageAdd(pictureBoxF, "F{0}_Image{1}");
+            ImageAdd(pictureBoxF, UnitDef.FOOTER_IMAGE);
         }
 
         //上下入替えH 上
@@ -458,7 +458,7 @@ namespace HeaderFooterEditor {
                     = string.Format(Properties.Resources.Msg03,
                         Properties.Resources.TxtTypeHeader,
                         Properties.Resources.TxtTypeImage);
-                ClearBoxP(pictureBoxH, "H{0}_Image{1}", "H{0}_ImageP.bmp", confirmMsg);
+                ClearBoxP(pictureBoxH, UnitDef.HEADER_IMAGE, UnitDef.HEADER_IMAGE_MONO, confirmMsg);
             }
             else
             {
@@ -466,7 +466,7 @@ namespace HeaderFooterEditor {
                     = string.Format(Properties.Resources.Msg03,
                         Properties.Resources.TxtTypeHeader,
                         Properties.Resources.TxtTypeText);
-                ClearBoxT(textBoxH, "H{0}_Text.txt", "H{0}_TextP.bmp", confirmMsg);
+                ClearBoxT(textBoxH, UnitDef.HEADER_TXT, UnitDef.HEADER_TXT_MONO, confirmMsg);
             }
         }
 
@@ -479,7 +479,7 @@ namespace HeaderFooterEditor {
                     = string.Format(Properties.Resources.Msg03,
                         Properties.Resources.TxtTypeHeader,
                         Properties.Resources.TxtTypeImage);
-                ClearBoxP(pictureBoxH, "H{0}_Image{1}", "H{0}_ImageP.bmp", confirmMsg);
+                ClearBoxP(pictureBoxH, UnitDef.HEADER_IMAGE, UnitDef.HEADER_IMAGE_MONO, confirmMsg);
             }
             else
             {
@@ -487,7 +487,7 @@ namespace HeaderFooterEditor {
                     = string.Format(Properties.Resources.Msg03,
                         Properties.Resources.TxtTypeHeader,
                         Properties.Resources.TxtTypeText);
-                ClearBoxT(textBoxH, "H{0}_Text.txt", "H{0}_TextP.bmp", confirmMsg);
+                ClearBoxT(textBoxH, UnitDef.HEADER_TXT, UnitDef.HEADER_TXT_MONO, confirmMsg);
             }
         }
 
@@ -500,7 +500,7 @@ namespace HeaderFooterEditor {
                     = string.Format(Properties.Resources.Msg03,
                         Properties.Resources.TxtTypeFooter,
                         Properties.Resources.TxtTypeImage);
-                ClearBoxP(pictureBoxF, "F{0}_Image{1}", "F{0}_ImageP.bmp", confirmMsg);
+                ClearBoxP(pictureBoxF, UnitDef.FOOTER_IMAGE, UnitDef.FOOTER_IMAGE_MONO, confirmMsg);
             }
             else
             {
@@ -508,7 +508,7 @@ namespace HeaderFooterEditor {
                     = string.Format(Properties.Resources.Msg03,
                         Properties.Resources.TxtTypeFooter,
                         Properties.Resources.TxtTypeText);
-                ClearBoxT(textBoxF, "F{0}_Text.txt", "F{0}_TextP.bmp", confirmMsg);
+                ClearBoxT(textBoxF, UnitDef.FOOTER_TXT, UnitDef.FOOTER_TXT_MONO, confirmMsg);
             }
         }
 
@@ -521,7 +521,7 @@ namespace HeaderFooterEditor {
                     = string.Format(Properties.Resources.Msg03,
                         Properties.Resources.TxtTypeFooter,
                         Properties.Resources.TxtTypeImage);
-                ClearBoxP(pictureBoxF, "F{0}_Image{1}", "F{0}_ImageP.bmp", confirmMsg);
+                ClearBoxP(pictureBoxF, UnitDef.FOOTER_IMAGE, UnitDef.FOOTER_IMAGE_MONO, confirmMsg);
             }
             else
             {
@@ -529,7 +529,7 @@ namespace HeaderFooterEditor {
                     = string.Format(Properties.Resources.Msg03,
                         Properties.Resources.TxtTypeFooter,
                         Properties.Resources.TxtTypeText);
-                ClearBoxT(textBoxF, "F{0}_Text.txt", "F{0}_TextP.bmp", confirmMsg);
+                ClearBoxT(textBoxF, UnitDef.FOOTER_TXT, UnitDef.FOOTER_TXT_MONO, confirmMsg);
             }
         }
 
@@ -538,10 +538,10 @@ namespace HeaderFooterEditor {
         {
             // Old preview bitmaps are deleted first. A block that is now empty then has no bitmap
             // instead of showing its stale one.
-            UnitIni.ClearFile(Path.Combine(UnitIni.PathTemp, string.Format("H{0}_ImageP.bmp", UnitDef.NowPattern)));
-            UnitIni.ClearFile(Path.Combine(UnitIni.PathTemp, string.Format("F{0}_ImageP.bmp", UnitDef.NowPattern)));
-            UnitIni.ClearFile(Path.Combine(UnitIni.PathTemp, string.Format("H{0}_TextP.bmp", UnitDef.NowPattern)));
-            UnitIni.ClearFile(Path.Combine(UnitIni.PathTemp, string.Format("F{0}_TextP.bmp", UnitDef.NowPattern)));
+            UnitIni.ClearFile(Path.Combine(UnitIni.PathTemp, string.Format(UnitDef.HEADER_IMAGE_MONO, UnitDef.NowPattern)));
+            UnitIni.ClearFile(Path.Combine(UnitIni.PathTemp, string.Format(UnitDef.FOOTER_IMAGE_MONO, UnitDef.NowPattern)));
+            UnitIni.ClearFile(Path.Combine(UnitIni.PathTemp, string.Format(UnitDef.HEADER_TXT_MONO, UnitDef.NowPattern)));
+            UnitIni.ClearFile(Path.Combine(UnitIni.PathTemp, string.Format(UnitDef.FOOTER_TXT_MONO, UnitDef.NowPattern)));
             // The on-screen pattern must be in temp before capturing, because MonoFromBox reads
             // the boxes.
             TempFromBox(UnitDef.NowPattern);
@@ -582,17 +582,17 @@ namespace HeaderFooterEditor {
                 // overwrite does not meet an existing file.
                 UnitIni.ClearFile(cmInstPath);
                 UnitIni.ClearFile(tempInstPath);
-                for (int i = 1; i <= 5; i++)
+                for (int i = 1; i <= UnitDef.PATTERN_MAX; i++)
                 {
                     // Each pattern has two slots per side, numbered 1 for the upper block and 2
                     // for the lower block. For example, H32.bmp is the lower header block of
                     // pattern 3.
                     for (int ip = 1; ip < 3; ip++)
                     {
-                        UnitIni.ClearFile(Path.Combine(temp, string.Format("H{0}{1}.bmp", i, ip)));
-                        UnitIni.ClearFile(Path.Combine(temp, string.Format("F{0}{1}.bmp", i, ip)));
-                        UnitIni.ClearFile(Path.Combine(driveName, string.Format("H{0}{1}.bmp", i, ip)));
-                        UnitIni.ClearFile(Path.Combine(driveName, string.Format("F{0}{1}.bmp", i, ip)));
+                        UnitIni.ClearFile(Path.Combine(temp, string.Format(UnitDef.HEADER_BC, i, ip)));
+                        UnitIni.ClearFile(Path.Combine(temp, string.Format(UnitDef.FOOTER_BC, i, ip)));
+                        UnitIni.ClearFile(Path.Combine(driveName, string.Format(UnitDef.HEADER_BC, i, ip)));
+                        UnitIni.ClearFile(Path.Combine(driveName, string.Format(UnitDef.FOOTER_BC, i, ip)));
                     }
                 }
             }
@@ -607,7 +607,7 @@ namespace HeaderFooterEditor {
                 Point scrPos;
                 this.WindowState = FormWindowState.Maximized;
                 scrPos = this.AutoScrollPosition;
-                for (int i = 1; i <= 5; i++)
+                for (int i = 1; i <= UnitDef.PATTERN_MAX; i++)
                 {
                     // origSet false arranges the layout without radio clicks. The clicks would
                     // write this pattern's order into the NowPattern slot and reset the Orig*
@@ -631,11 +631,11 @@ namespace HeaderFooterEditor {
                         sw.WriteLine("SER=" + UnitIni.SerialNo);
                         string S0 = string.Empty;
                         int flgInt = 0;
-                        for (int i = 1; i <= 5; i++)
+                        for (int i = 1; i <= UnitDef.PATTERN_MAX; i++)
                         {
                             for (int j = 1; j < 3; j++)
                             {
-                                S0 = string.Format("H{0}{1}.bmp", i, j);
+                                S0 = string.Format(UnitDef.HEADER_BC, i, j);
                                 flgInt = 0;
                                 // Only slots that BmpFromBox captured exist in temp. A missing
                                 // file means an empty block.
@@ -647,7 +647,7 @@ namespace HeaderFooterEditor {
                             }
                             for (int j = 1; j < 3; j++)
                             {
-                                S0 = string.Format("F{0}{1}.bmp", i, j);
+                                S0 = string.Format(UnitDef.FOOTER_BC, i, j);
                                 flgInt = 0;
                                 if (File.Exists(Path.Combine(temp, S0))) 
                                     flgInt = unitCommon.MakeBmpForBC(Path.Combine(temp, S0),
@@ -746,7 +746,7 @@ namespace HeaderFooterEditor {
             if (pBox.Image != null) pBox.Image.Dispose();
             pBox.Image = null;
             // The box goes back to its full 380 height so the layout swap stays symmetric.
-            pBox.Height = 380;
+            pBox.Height = UnitDef.IMAGE_MAX;
             foreach (string iExt in ImageExtList)
             {
                 string fPath = Path.Combine(UnitIni.PathTemp, string.Format(imgSource, UnitDef.NowPattern, iExt));
@@ -770,8 +770,8 @@ namespace HeaderFooterEditor {
                 }
             }
             tBox.Clear();
-            tBox.Font = new Font(Properties.Resources.TxtFontName, 15f, FontStyle.Regular);
-            tBox.Height = 380;
+            tBox.Font = new Font(Properties.Resources.TxtFontName, UnitDef.FONT_SIZE, FontStyle.Regular);
+            tBox.Height = UnitDef.IMAGE_MAX;
             UnitIni.ClearFile(Path.Combine(UnitIni.PathTemp, string.Format(txtSource, UnitDef.NowPattern)));
             UnitIni.ClearFile(Path.Combine(UnitIni.PathTemp, string.Format(txtTarget, UnitDef.NowPattern)));
         }
@@ -781,15 +781,15 @@ namespace HeaderFooterEditor {
             // Empties the whole temp folder, which covers all five patterns and not only the one
             // on screen.
             UnitIni.ClearFolder(UnitIni.PathTemp, false);
-            ClearBoxP(pictureBoxH, "H{0}_Image{1}", "H{0}_ImageP.bmp", string.Empty);
-            ClearBoxP(pictureBoxF, "F{0}_Image{1}", "F{0}_ImageP.bmp", string.Empty);
-            ClearBoxT(textBoxH, "H{0}_Text.txt", "H{0}_TextP.bmp", string.Empty);
-            ClearBoxT(textBoxF, "F{0}_Text.txt", "F{0}_TextP.bmp", string.Empty);
+            ClearBoxP(pictureBoxH, UnitDef.HEADER_IMAGE, UnitDef.HEADER_IMAGE_MONO, string.Empty);
+            ClearBoxP(pictureBoxF, UnitDef.FOOTER_IMAGE, UnitDef.FOOTER_IMAGE_MONO, string.Empty);
+            ClearBoxT(textBoxH, UnitDef.HEADER_TXT, UnitDef.HEADER_TXT_MONO, string.Empty);
+            ClearBoxT(textBoxF, UnitDef.FOOTER_TXT, UnitDef.FOOTER_TXT_MONO, string.Empty);
             // These clicks run the handlers, which write 1 into the current pattern's slot and
             // move the boxes. The loop below then resets every pattern.
             radioHTop.PerformClick();
             radioFTop.PerformClick();
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < UnitDef.PATTERN_MAX; i++)
             {
                 UnitDef.UpDownPttnH[i] = 1;
                 UnitDef.UpDownPttnF[i] = 1;
@@ -875,8 +875,8 @@ namespace HeaderFooterEditor {
         /// </summary>
         private void ImageSet(PictureBox pBox, string path)
         {
-            pBox.Height = 380;
-            pBox.Width = 380;
+            pBox.Height = UnitDef.IMAGE_MAX;
+            pBox.Width = UnitDef.IMAGE_MAX;
             // The file is copied into memory and closed, so it can be deleted or overwritten while
             // still displayed, and the image keeps the memory copy that it is read from.
             using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read))
@@ -885,17 +885,17 @@ namespace HeaderFooterEditor {
                 fs.CopyTo(ms);
                 Image img = Image.FromStream(ms);
                 float scaleVal;
-                if (img.Size.Width > 380)
+                if (img.Size.Width > UnitDef.IMAGE_MAX)
                 {
                     if (img.Size.Width > img.Size.Height)
                     {
-                        scaleVal = 380 / (float)img.Size.Width;
+                        scaleVal = UnitDef.IMAGE_MAX / (float)img.Size.Width;
                         pBox.Height = (int)(img.Size.Height * scaleVal);
                     }
                 }
                 else
                 {
-                    if (img.Size.Height < 380)
+                    if (img.Size.Height < UnitDef.IMAGE_MAX)
                     {
                         pBox.Height = img.Size.Height;
                     }
@@ -919,7 +919,7 @@ namespace HeaderFooterEditor {
             textBoxF.Clear();
             foreach (string iExt in ImageExtList)
             {
-                string sHeader = Path.Combine(UnitIni.PathTemp, string.Format("H{0}_Image{1}", patternNo, iExt));
+                string sHeader = Path.Combine(UnitIni.PathTemp, string.Format(UnitDef.HEADER_IMAGE, patternNo, iExt));
                 if (File.Exists(sHeader))
                 {
                     ImageSet(pictureBoxH, sHeader);
@@ -928,15 +928,15 @@ namespace HeaderFooterEditor {
             }
             foreach (string iExt in ImageExtList)
             {
-                string sFooter = Path.Combine(UnitIni.PathTemp, string.Format("F{0}_Image{1}", patternNo, iExt));
+                string sFooter = Path.Combine(UnitIni.PathTemp, string.Format(UnitDef.FOOTER_IMAGE, patternNo, iExt));
                 if (File.Exists(sFooter))
                 {
                     ImageSet(pictureBoxF, sFooter);
                     break;
                 }
             }
-            string sHText = Path.Combine(UnitIni.PathTemp, string.Format("H{0}_Text.txt", patternNo));
-            string sFText = Path.Combine(UnitIni.PathTemp, string.Format("F{0}_Text.txt", patternNo));
+            string sHText = Path.Combine(UnitIni.PathTemp, string.Format(UnitDef.HEADER_TXT, patternNo));
+            string sFText = Path.Combine(UnitIni.PathTemp, string.Format(UnitDef.FOOTER_TXT, patternNo));
             if (File.Exists(sHText)) 
                 using (StreamReader sr = new StreamReader(sHText, UnitDef.EncodeTextBox))
                 {
@@ -1010,7 +1010,7 @@ namespace HeaderFooterEditor {
                 foreach (string iExt in ImageExtList)
                 {
                     UnitIni.ClearFile(
-                        Path.Combine(UnitIni.PathTemp, string.Format("H{0}_Image{1}", patternNo, iExt)));
+                        Path.Combine(UnitIni.PathTemp, string.Format(UnitDef.HEADER_IMAGE, patternNo, iExt)));
                 }
             }
             if (pictureBoxF.Image == null)
@@ -1018,11 +1018,11 @@ namespace HeaderFooterEditor {
                 foreach (string iExt in ImageExtList)
                 {
                     UnitIni.ClearFile(
-                        Path.Combine(UnitIni.PathTemp, string.Format("F{0}_Image{1}", patternNo, iExt)));
+                        Path.Combine(UnitIni.PathTemp, string.Format(UnitDef.FOOTER_IMAGE, patternNo, iExt)));
                 }
             }
-            string sHText = Path.Combine(UnitIni.PathTemp, string.Format("H{0}_Text.txt", patternNo));
-            string sFText = Path.Combine(UnitIni.PathTemp, string.Format("F{0}_Text.txt", patternNo));
+            string sHText = Path.Combine(UnitIni.PathTemp, string.Format(UnitDef.HEADER_TXT, patternNo));
+            string sFText = Path.Combine(UnitIni.PathTemp, string.Format(UnitDef.FOOTER_TXT, patternNo));
             UnitIni.ClearFile(sHText);
             UnitIni.ClearFile(sFText);
             if (textBoxH.TextLength != 0)
@@ -1067,13 +1067,13 @@ namespace HeaderFooterEditor {
         private void MonoFromBox(int patternNo, bool transferFlg=false)
         {
             BmpFromBox(pictureBoxH, textBoxH,
-                Path.Combine(UnitIni.PathTemp, string.Format("H{0}_ImageP.bmp", patternNo)),
-                Path.Combine(UnitIni.PathTemp, string.Format("H{0}_TextP.bmp", patternNo)),
-                "H{0}{1}.bmp", patternNo, transferFlg);
+                Path.Combine(UnitIni.PathTemp, string.Format(UnitDef.HEADER_IMAGE_MONO, patternNo)),
+                Path.Combine(UnitIni.PathTemp, string.Format(UnitDef.HEADER_TXT_MONO, patternNo)),
+                UnitDef.HEADER_BC, patternNo, transferFlg);
             BmpFromBox(pictureBoxF, textBoxF, 
-                Path.Combine(UnitIni.PathTemp, string.Format("F{0}_ImageP.bmp", patternNo)),
-                Path.Combine(UnitIni.PathTemp, string.Format("F{0}_TextP.bmp", patternNo)),
-                "F{0}{1}.bmp", patternNo, transferFlg);
+                Path.Combine(UnitIni.PathTemp, string.Format(UnitDef.FOOTER_IMAGE_MONO, patternNo)),
+                Path.Combine(UnitIni.PathTemp, string.Format(UnitDef.FOOTER_TXT_MONO, patternNo)),
+                UnitDef.FOOTER_BC, patternNo, transferFlg);
             this.Refresh();
         }
 
@@ -1150,7 +1150,7 @@ namespace HeaderFooterEditor {
                 tBoxYHeight = tBoxYHeight + tBox.Margin.Vertical * 2;
                 // The box shrinks to fit its text so the bitmap has no empty bottom, up to the 380
                 // maximum. It is set back to 380 after capture.
-                if (tBoxYHeight > 380) tBoxYHeight = 380;
+                if (tBoxYHeight > UnitDef.IMAGE_MAX) tBoxYHeight = UnitDef.IMAGE_MAX;
                 tBox.Height = (int)tBoxYHeight;
                 pictureBoxH.Visible = false;
                 textBoxH.Visible = false;
@@ -1166,7 +1166,7 @@ namespace HeaderFooterEditor {
                         string.Format(fileBC, patternNo, flgNoTxt)), false);
                 else
                     unitCommon.SaveControlImage(tBox, pathTextM, true);
-                tBox.Height = 380;
+                tBox.Height = UnitDef.IMAGE_MAX;
                 this.AutoScrollPosition = new Point(0, 0);
                 tBox.Location = tboxPos;
             }
@@ -1182,7 +1182,7 @@ namespace HeaderFooterEditor {
             // The target folder is emptied first, because the copies below do not overwrite and
             // would fail on existing files.
             UnitIni.ClearFolder(folderPath, false);
-            for (int i = 1; i <= 5; i++)
+            for (int i = 1; i <= UnitDef.PATTERN_MAX; i++)
             {
                 SaveFiles(i, folderPath);
             }
@@ -1197,40 +1197,40 @@ namespace HeaderFooterEditor {
         /// </summary>
         private void SaveFiles(int patternNo, string folderPath)
         {
-            if (File.Exists(Path.Combine(UnitIni.PathTemp, string.Format("H{0}_Text.txt", patternNo))))
+            if (File.Exists(Path.Combine(UnitIni.PathTemp, string.Format(UnitDef.HEADER_TXT, patternNo))))
             {
                 File.Copy(
-                    Path.Combine(UnitIni.PathTemp, string.Format("H{0}_Text.txt", patternNo)),
-                    Path.Combine(folderPath, string.Format("H{0}_Text.txt", patternNo))
+                    Path.Combine(UnitIni.PathTemp, string.Format(UnitDef.HEADER_TXT, patternNo)),
+                    Path.Combine(folderPath, string.Format(UnitDef.HEADER_TXT, patternNo))
                 );
             }
-            if (File.Exists(Path.Combine(UnitIni.PathTemp, string.Format("F{0}_Text.txt", patternNo))))
+            if (File.Exists(Path.Combine(UnitIni.PathTemp, string.Format(UnitDef.FOOTER_TXT, patternNo))))
             {
                 File.Copy(
-                    Path.Combine(UnitIni.PathTemp, string.Format("F{0}_Text.txt", patternNo)),
-                    Path.Combine(folderPath, string.Format("F{0}_Text.txt", patternNo))
+                    Path.Combine(UnitIni.PathTemp, string.Format(UnitDef.FOOTER_TXT, patternNo)),
+                    Path.Combine(folderPath, string.Format(UnitDef.FOOTER_TXT, patternNo))
                 );
             }
             foreach (string iExt in ImageExtList)
             {
-                string picFilePath = Path.Combine(UnitIni.PathTemp, string.Format("H{0}_Image{1}", patternNo, iExt));
+                string picFilePath = Path.Combine(UnitIni.PathTemp, string.Format(UnitDef.HEADER_IMAGE, patternNo, iExt));
                 if (File.Exists(picFilePath))
                 {
                     File.Copy(
                         picFilePath,
-                        Path.Combine(folderPath, string.Format("H{0}_Image{1}", patternNo, iExt))
+                        Path.Combine(folderPath, string.Format(UnitDef.HEADER_IMAGE, patternNo, iExt))
                     );
                     break;
                 }
             }
             foreach (string iExt in ImageExtList)
             {
-                string picFilePath = Path.Combine(UnitIni.PathTemp, string.Format("F{0}_Image{1}", patternNo, iExt));
+                string picFilePath = Path.Combine(UnitIni.PathTemp, string.Format(UnitDef.FOOTER_IMAGE, patternNo, iExt));
                 if (File.Exists(picFilePath))
                 {
                     File.Copy(
                         picFilePath,
-                        Path.Combine(folderPath, string.Format("F{0}_Image{1}", patternNo, iExt))
+                        Path.Combine(folderPath, string.Format(UnitDef.FOOTER_IMAGE, patternNo, iExt))
                     );
                     break;
                 }
@@ -1276,7 +1276,7 @@ namespace HeaderFooterEditor {
         /// </summary>
         private void PatternResetSet()
         {
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < UnitDef.PATTERN_MAX; i++)
             {
                 if (UnitDef.PatternReset[i] == string.Empty)
                 {
@@ -1295,7 +1295,7 @@ namespace HeaderFooterEditor {
         /// </summary>
         private void PatternNameSet()
         {
-            for (int i = 0; i < 5; i++)
+            for (int i = 0; i < UnitDef.PATTERN_MAX; i++)
             {
                 if (UnitDef.PatternName[i] == string.Empty)
                 {

@@ -11,7 +11,7 @@ namespace HeaderFooterEditor
 			InitializeComponent();
 
 			// 新しいパターン名を表示
-			for (int i = 1; i <= 5; i++) 
+			for (int i = 1; i <= UnitDef.PATTERN_MAX; i++) 
 			{
 				// Controls are found by name, so tabName1..5 and the _before labels must keep
 				// these names. Slot i maps to PatternName[i-1].
@@ -36,7 +36,7 @@ namespace HeaderFooterEditor
 		{
 			bool chkChange = false;
 
-			for (int i = 1; i <= 5; i++) 
+			for (int i = 1; i <= UnitDef.PATTERN_MAX; i++) 
 			{
 				string NewPtnName = Controls["tabName" + i].Text;
 				string OldPtnName = Controls["tabName" + i + "_before"].Text;
@@ -82,7 +82,7 @@ namespace HeaderFooterEditor
 			// パターン名変更
 			if (chkChange == true)
 			{
-				for (int i = 1; i <= 5; i++) 
+				for (int i = 1; i <= UnitDef.PATTERN_MAX; i++) 
 				{
 					// パターン名を変更
 					UnitDef.PatternName[i - 1] = Controls["tabName" + i].Text;

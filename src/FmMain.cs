@@ -629,31 +629,31 @@ namespace HeaderFooterEditor {
                         // H11=, H12=, F11=, F12= with values from MakeBmpForBC, or 0 when the slot
                         // has no bitmap, then NMn=name.
                         sw.WriteLine("SER=" + UnitIni.SerialNo);
-                        string S0 = string.Empty;
-                        int flgInt = 0;
+                        string bmpName = string.Empty;
+                        int bmpHeight = 0;
                         for (int i = 1; i <= UnitDef.PATTERN_MAX; i++)
                         {
                             for (int j = 1; j < 3; j++)
                             {
-                                S0 = string.Format(UnitDef.HEADER_BC, i, j);
-                                flgInt = 0;
+                                bmpName = string.Format(UnitDef.HEADER_BC, i, j);
+                                bmpHeight = 0;
                                 // Only slots that BmpFromBox captured exist in temp. A missing
                                 // file means an empty block.
-                                if (File.Exists(Path.Combine(temp, S0))) 
-                                    flgInt = unitCommon.MakeBmpForBC(Path.Combine(temp, S0),
-                                                                     Path.Combine(driveName, S0),
-                                                                     2, true);
-                                sw.WriteLine(string.Format("H{0}{1}={2}", i, j, flgInt.ToString()));
+                                if (File.Exists(Path.Combine(temp, bmpName))) 
+                                    bmpHeight = unitCommon.MakeBmpForBC(Path.Combine(temp, bmpName),
+                                                                        Path.Combine(driveName, bmpName),
+                                                                        2, true);
+                                sw.WriteLine(string.Format("H{0}{1}={2}", i, j, bmpHeight.ToString()));
                             }
                             for (int j = 1; j < 3; j++)
                             {
-                                S0 = string.Format(UnitDef.FOOTER_BC, i, j);
-                                flgInt = 0;
-                                if (File.Exists(Path.Combine(temp, S0))) 
-                                    flgInt = unitCommon.MakeBmpForBC(Path.Combine(temp, S0),
-                                                                     Path.Combine(driveName, S0),
-                                                                     2, true);
-                                sw.WriteLine(string.Format("F{0}{1}={2}", i, j, flgInt.ToString()));
+                                bmpName = string.Format(UnitDef.FOOTER_BC, i, j);
+                                bmpHeight = 0;
+                                if (File.Exists(Path.Combine(temp, bmpName))) 
+                                    bmpHeight = unitCommon.MakeBmpForBC(Path.Combine(temp, bmpName),
+                                                                        Path.Combine(driveName, bmpName),
+                                                                        2, true);
+                                sw.WriteLine(string.Format("F{0}{1}={2}", i, j, bmpHeight.ToString()));
                             }
                             sw.WriteLine(string.Format("NM{0}={1}", i, UnitDef.PatternName[i - 1]));
                         }
@@ -675,14 +675,14 @@ namespace HeaderFooterEditor {
         }
 
         /// <summary>
-        /// Swaps the Y positions of header image and text so the image is above (chkP true) or
-        /// below. It does nothing when they are already in that order, so calling it twice does not
-        /// swap them back.
+        /// Swaps the Y positions of header image and text so the image is above (imageTop true)
+        /// or below. It does nothing when they are already in that order, so calling it twice does
+        /// not swap them back.
         /// </summary>
-        private void UpDownH(bool chkP)
+        private void UpDownH(bool imageTop)
         {
             int swPoint;
-            if (chkP)
+            if (imageTop)
             {
                 if (pictureBoxH.Location.Y > textBoxH.Location.Y)
                 {
@@ -702,10 +702,10 @@ namespace HeaderFooterEditor {
             }
         }
 
-        private void UpDownF(bool chkP)
+        private void UpDownF(bool imageTop)
         {
             int swPoint;
-            if (chkP)
+            if (imageTop)
             {
                 if (pictureBoxF.Location.Y > textBoxF.Location.Y)
                 {
@@ -730,13 +730,13 @@ namespace HeaderFooterEditor {
         /// bitmap. An empty message skips the confirmation, and the confirmation is only asked when
         /// there is an image to lose.
         /// </summary>
-        private static void ClearBoxP(PictureBox pBox, string imgSource, string imgTarget, string cofirmFlg)
+        private static void ClearBoxP(PictureBox pBox, string imgSource, string imgTarget, string confirmMsg)
         {
-            if (cofirmFlg != string.Empty)
+            if (confirmMsg != string.Empty)
             {
                 if (pBox.Image != null)
                 {
-                    if (UnitCommon.ShowMsgB(cofirmFlg, MessageBoxButtons.YesNo) == DialogResult.No)
+                    if (UnitCommon.ShowMsgB(confirmMsg, MessageBoxButtons.YesNo) == DialogResult.No)
                         return;
                 }
             }
@@ -759,13 +759,13 @@ namespace HeaderFooterEditor {
         /// Clears a text slot and resets it to the default 15pt font. The text file is deleted,
         /// because a missing file is read as empty text.
         /// </summary>
-        private static void ClearBoxT(TextBox tBox, string txtSource, string txtTarget, string cofirmFlg)
+        private static void ClearBoxT(TextBox tBox, string txtSource, string txtTarget, string confirmMsg)
         {
-            if (cofirmFlg != string.Empty)
+            if (confirmMsg != string.Empty)
             {
                 if (tBox.Text.Length > 0)
                 {
-                    if (UnitCommon.ShowMsgB(cofirmFlg, MessageBoxButtons.YesNo) == DialogResult.No)
+                    if (UnitCommon.ShowMsgB(confirmMsg, MessageBoxButtons.YesNo) == DialogResult.No)
                         return;
                 }
             }
@@ -832,7 +832,7 @@ namespace HeaderFooterEditor {
                 filepath = ofd.FileName;
             }
             string filename = Path.GetFileName(filepath);
-            string Extptrn = Path.GetExtension(filename);
+            string extension = Path.GetExtension(filename);
             ImageSet(pBox, filepath);
             foreach (string iExt in ImageExtList)
             {
@@ -842,7 +842,7 @@ namespace HeaderFooterEditor {
             }
             File.Copy(filepath,
                       Path.Combine(UnitIni.PathTemp,
-                      string.Format(constImgFile, UnitDef.NowPattern, Extptrn)
+                      string.Format(constImgFile, UnitDef.NowPattern, extension)
                       ),
                       true);
             string confirmMsg;
@@ -1080,19 +1080,19 @@ namespace HeaderFooterEditor {
         private void BmpFromBox(PictureBox pBox, TextBox tBox,
             string pathImageM, string pathTextM, string fileBC, int patternNo, bool transferFlg=false)
         {
-            int flgNoImg = 0;
-            int flgNoTxt = 0;
+            int slotImg = 0;
+            int slotText = 0;
             // The block that is higher on screen is slot 1, so the slot number follows the layout
             // order and not the block type.
             if (pBox.Location.Y < tBox.Location.Y)
             {
-                flgNoImg = 1;
-                flgNoTxt = 2;
+                slotImg = 1;
+                slotText = 2;
             }
             else
             {
-                flgNoTxt = 1;
-                flgNoImg = 2;
+                slotText = 1;
+                slotImg = 2;
             }
             UnitCommon unitCommon = new UnitCommon();
             if (pBox.Image != null)
@@ -1110,7 +1110,7 @@ namespace HeaderFooterEditor {
                 if (transferFlg)
                     unitCommon.SaveControlImage(pBox,
                         Path.Combine(UnitIni.PathTemp,
-                        string.Format(fileBC, patternNo, flgNoImg)), false);
+                        string.Format(fileBC, patternNo, slotImg)), false);
                 else
                     unitCommon.SaveControlImage(pBox, pathImageM, true);
                 this.AutoScrollPosition = new Point(0, 0);
@@ -1126,25 +1126,25 @@ namespace HeaderFooterEditor {
                 string[] tBoxLines = tBox.Text.Replace("\r\n", "\n").Split('\n');
                 float tBoxHeight = 0f;
                 float tBoxYHeight = 0f;
-                bool flg0 = false;
+                bool textFound = false;
                 // Lines are counted from the end so that trailing blank lines are skipped. Blank
                 // lines above any text become "X" so they count as a full line height.
                 for (int i = tBoxLines.Count() - 1; i >= 0; i--)
                 {
                     if (tBoxLines[i].Trim().Length == 0)
                     {
-                        if (!flg0) continue;
+                        if (!textFound) continue;
                         tBoxLines[i] = "X";
                     }
-                    flg0 = true;
+                    textFound = true;
                     SizeF lenStr = gx.MeasureString(tBoxLines[i], tFont);
                     // Each line takes as many wrapped rows as its measured width needs, rounded
                     // up. For example, a 500 px line in a 300 px box takes 2 rows.
-                    int K0 = (int)(lenStr.Width / tWidth);
-                    int K1 = (int)(lenStr.Width % tWidth);
-                    if (K1 > 0) K0++;
-                    tBoxHeight = tBoxHeight + K0;
-                    tBoxYHeight = tBoxYHeight + K0 * lenStr.Height;
+                    int rows = (int)(lenStr.Width / tWidth);
+                    int rest = (int)(lenStr.Width % tWidth);
+                    if (rest > 0) rows++;
+                    tBoxHeight = tBoxHeight + rows;
+                    tBoxYHeight = tBoxYHeight + rows * lenStr.Height;
                 }
                 gx.Dispose();
                 tBoxYHeight = tBoxYHeight + tBox.Margin.Vertical * 2;
@@ -1163,7 +1163,7 @@ namespace HeaderFooterEditor {
                 if (transferFlg)
                     unitCommon.SaveControlImage(tBox,
                         Path.Combine(UnitIni.PathTemp,
-                        string.Format(fileBC, patternNo, flgNoTxt)), false);
+                        string.Format(fileBC, patternNo, slotText)), false);
                 else
                     unitCommon.SaveControlImage(tBox, pathTextM, true);
                 tBox.Height = UnitDef.IMAGE_MAX;

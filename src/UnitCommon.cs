@@ -21,14 +21,14 @@ namespace HeaderFooterEditor
 		/// <param name="flgMono">モノクロ指定=true</param>
 		public void SaveControlImage(Control c, string file, bool flgMono)
 		{
-			int widht, height;
+			int width, height;
 			Bitmap b;
 			Graphics graphics;
 
-			widht = c.Size.Width;
+			width = c.Size.Width;
 			height = c.Size.Height;
 
-			b = new Bitmap(widht, height);
+			b = new Bitmap(width, height);
 			graphics = Graphics.FromImage(b);
 			// CopyFromScreen grabs the screen pixels at the control's position, so any window
 			// covering the control ends up in the image. Under X11 a moved or shown control is
@@ -141,10 +141,10 @@ namespace HeaderFooterEditor
 			Bitmap Bmap = new Bitmap(pathFr);
 			// The output is the source widened by blankPixel margin columns on each side.
 			Bitmap barBmp = new Bitmap(Bmap.Width + blankPixel * 2, Bmap.Height);
-			Color itsumono = Color.White;
+			Color blankColor = Color.White;
 			if (reverse)
 			{
-				itsumono = Color.Black;
+				blankColor = Color.Black;
 			}
 
 			for (int y = 0; y < Bmap.Height; y++)
@@ -154,7 +154,7 @@ namespace HeaderFooterEditor
 				{
 					// barY is the output column. Rows are written bottom-up, so the result is
 					// flipped vertically.
-					barBmp.SetPixel(barY, Bmap.Height - 1 - y, itsumono);
+					barBmp.SetPixel(barY, Bmap.Height - 1 - y, blankColor);
 					barY++;
 				}
 
@@ -185,7 +185,7 @@ namespace HeaderFooterEditor
 
 				for (int x = 0; x < blankPixel; x++)
 				{
-					barBmp.SetPixel(barY, Bmap.Height - 1 - y, itsumono);
+					barBmp.SetPixel(barY, Bmap.Height - 1 - y, blankColor);
 					barY++;
 				}
 			}

@@ -245,13 +245,13 @@ namespace HeaderFooterEditor
                 // 名前空間
                 string scope = "root\\CIMV2";
                 // 名前空間とクエリを指定してManagementObjectSearcher作成
-                ManagementObjectSearcher drives = new ManagementObjectSearcher(scope, query);
+                ManagementObjectSearcher searcher = new ManagementObjectSearcher(scope, query);
                 // ドライブ全てにたいして…
-                foreach (ManagementObject dr in drives.Get())
+                foreach (ManagementObject hub in searcher.Get())
                 {
                     // A hub DeviceID has the form "USB\VID_xxxx&PID_xxxx\serial", so after
                     // splitting on backslashes [1] is the VID/PID pair and [2] is the serial part.
-                    string[] sA = dr["DeviceID"].ToString().Split(@"\".ToCharArray());
+                    string[] sA = hub["DeviceID"].ToString().Split(@"\".ToCharArray());
 
                     // A DeviceID with fewer than two backslashes would make the indexing throw
                     // here, and only ManagementException is caught below.

@@ -93,7 +93,7 @@ namespace HeaderFooterEditor {
             // other than 96 only raises a warning.
             if (xDpi != 96)
             {
-                UnitCommon.ShowMsg(string.Format(Properties.Resources.Msg27));
+                UnitCommon.ShowMsg(Properties.Resources.Msg27);
             }
         }
         
@@ -643,7 +643,7 @@ namespace HeaderFooterEditor {
                                     bmpHeight = unitCommon.MakeBmpForBC(Path.Combine(temp, bmpName),
                                                                         Path.Combine(driveName, bmpName),
                                                                         2, true);
-                                sw.WriteLine(string.Format("H{0}{1}={2}", i, j, bmpHeight.ToString()));
+                                sw.WriteLine(string.Format("H{0}{1}={2}", i, j, bmpHeight));
                             }
                             for (int j = 1; j < 3; j++)
                             {
@@ -653,7 +653,7 @@ namespace HeaderFooterEditor {
                                     bmpHeight = unitCommon.MakeBmpForBC(Path.Combine(temp, bmpName),
                                                                         Path.Combine(driveName, bmpName),
                                                                         2, true);
-                                sw.WriteLine(string.Format("F{0}{1}={2}", i, j, bmpHeight.ToString()));
+                                sw.WriteLine(string.Format("F{0}{1}={2}", i, j, bmpHeight));
                             }
                             sw.WriteLine(string.Format("NM{0}={1}", i, UnitDef.PatternName[i - 1]));
                         }
@@ -1124,7 +1124,6 @@ namespace HeaderFooterEditor {
                 // The usable line width is the client width minus twice the horizontal margin.
                 int tWidth = tBox.ClientSize.Width - tBox.Margin.Horizontal * 2;
                 string[] tBoxLines = tBox.Text.Replace("\r\n", "\n").Split('\n');
-                float tBoxHeight = 0f;
                 float tBoxYHeight = 0f;
                 bool textFound = false;
                 // Lines are counted from the end so that trailing blank lines are skipped. Blank
@@ -1143,7 +1142,6 @@ namespace HeaderFooterEditor {
                     int rows = (int)(lenStr.Width / tWidth);
                     int rest = (int)(lenStr.Width % tWidth);
                     if (rest > 0) rows++;
-                    tBoxHeight = tBoxHeight + rows;
                     tBoxYHeight = tBoxYHeight + rows * lenStr.Height;
                 }
                 gx.Dispose();
@@ -1251,8 +1249,7 @@ namespace HeaderFooterEditor {
             int textLength;
             foreach (DirectoryInfo downDir in directoryInfo.GetDirectories())
             {
-                Size workSize = TextRenderer.MeasureText(downDir.Name, menuFileOpenCombo.Font);
-                textLength = workSize.Width;
+                textLength = TextRenderer.MeasureText(downDir.Name, menuFileOpenCombo.Font).Width;
                 if (selLength < textLength) selLength = textLength;
                 menuFileOpenCombo.Items.Add(downDir.Name);
                 menuFileDeleteCombo.Items.Add(downDir.Name);

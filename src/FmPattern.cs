@@ -44,21 +44,21 @@ namespace HeaderFooterEditor
 				// バイト数チェック
 				if (UnitCommon.ByteCheck(NewPtnName, 12) == false) 
 				{
-					UnitCommon.ShowMsg(String.Format(String.Format(Resources.Msg23, i)));
+					UnitCommon.ShowMsg(String.Format(Resources.Msg23, i));
 					return;
 				}
 
 				// 空白チェック
 				if (NewPtnName.Trim().Length == 0)
 				{
-					UnitCommon.ShowMsg(String.Format(String.Format(Resources.Msg24, i)));
+					UnitCommon.ShowMsg(String.Format(Resources.Msg24, i));
 					return;
 				}
 
 				// SJIS変換チェック
 				if (UnitCommon.SjisCheck(NewPtnName) == false)
 				{
-					UnitCommon.ShowMsg(String.Format(String.Format(Resources.Msg25, i)));
+					UnitCommon.ShowMsg(String.Format(Resources.Msg25, i));
 					return;
 				}
 
@@ -67,7 +67,7 @@ namespace HeaderFooterEditor
 				{
 					if (NewPtnName == Controls["tabName" + k].Text)
 					{
-						UnitCommon.ShowMsg(String.Format(String.Format(Resources.Msg26, i)));
+						UnitCommon.ShowMsg(String.Format(Resources.Msg26, i));
 						return;
 					}
 				}

@@ -40,10 +40,6 @@ namespace HeaderFooterEditor
         /// </summary>
         private IContainer components = null;
 
-        /// <summary>
-        /// The controls below are looked up in panelPreview.Controls by Name in ImageSet, so the
-        /// names set in InitializeComponent must match.
-        /// </summary>
         private Button btnLanguage;
         private Button btnSize;
         private Button btnClose;
@@ -269,20 +265,17 @@ namespace HeaderFooterEditor
 
                     // The width is fixed and the height is scaled in proportion, for example
                     // 760x100 at width 380 gives a rate of 0.5 and a height of 50.
-                    float aspectRate = (float)ImageWidth / (float)image.Width;
+                    float aspectRate = (float)ImageWidth / image.Width;
 
                     screen.Visible = true;
                     screen.Width = ImageWidth;
                     // Top is set before Height, but the next position is computed from the scaled
                     // height below.
-                    panelPreview.Controls[screen.Name].Top = pos;
-                    panelPreview.Controls[screen.Name].Left = 0;
+                    screen.Top = pos;
+                    screen.Left = 0;
                     screen.Height = (int)(image.Height * aspectRate);
 
                     screen.Image = image;
-                   
-                    // The using block disposes the stream again, which has no further effect.
-                    stream.Dispose();
 
 
                     // 次のボックスを表示する位置を宣言

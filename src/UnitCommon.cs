@@ -120,9 +120,8 @@ namespace HeaderFooterEditor
 				dither[1] = new float[dither[0].Length];
 			}
 
-			System.IntPtr scan0 = imgData.Scan0;
 			// The buffer uses the locked Stride, so row padding is copied as zeros.
-			Marshal.Copy(data, 0, scan0, data.Length);
+			Marshal.Copy(data, 0, imgData.Scan0, data.Length);
 			monoCrome_img.UnlockBits(imgData);
 
 			return monoCrome_img;

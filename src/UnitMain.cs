@@ -58,7 +58,6 @@ namespace HeaderFooterEditor
                     // The main form must set ReStart again to request a restart. Otherwise the
                     // loop ends after it closes.
                     fmMain.ShowDialog();
-                    fmMain.Dispose();
                 }
             }
 

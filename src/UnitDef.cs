@@ -105,15 +105,15 @@ namespace HeaderFooterEditor
 
         /// <summary>
         /// <para>ヘッダーのパターン設定</para>
-        /// <para>0：TEXT→IMAGE</para>
         /// <para>1：IMAGE→TEXT</para>
+        /// <para>2：TEXT→IMAGE</para>
         /// </summary>
         public static int[] UpDownPttnH = new int[PATTERN_MAX];
 
         /// <summary>
         /// <para>フッターのパターン設定</para>
-        /// <para>0：TEXT→IMAGE</para>
         /// <para>1：IMAGE→TEXT</para>
+        /// <para>2：TEXT→IMAGE</para>
         /// </summary>
         public static int[] UpDownPttnF = new int[PATTERN_MAX];
 

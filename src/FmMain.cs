@@ -347,10 +347,7 @@ namespace HeaderFooterEditor {
         //ヘルプ
         private void menuInfoHelp_Click(object sender, EventArgs e)
         {
-            // Help pages are kept in a subfolder named after the language code.
-            // Mono on Unix does not hand a document on to xdg-open, so there xdg-open is started itself.
-            if (Environment.OSVersion.Platform == PlatformID.Unix) { System.Diagnostics.Process.Start("xdg-open", "\"" + Path.Combine(UnitIni.PathHelp, UnitIni.Language, "index.html") + "\""); }
-            else { System.Diagnostics.Process.Start(Path.Combine(UnitIni.PathHelp, UnitIni.Language, "index.html")); }
+            UnitCommon.ShowHelp();
         }
         
         //プロパティ

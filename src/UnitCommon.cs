@@ -243,6 +243,17 @@ namespace HeaderFooterEditor
 		}
 
 		/// <summary>
+		/// ヘルプページを開く（言語コード名のサブフォルダにある）
+		/// </summary>
+		public static void ShowHelp()
+		{
+			string page = System.IO.Path.Combine(UnitIni.PathHelp, UnitIni.Language, "index.html");
+			// Mono on Unix does not hand a document on to xdg-open, so there xdg-open is started itself.
+			if (Environment.OSVersion.Platform == PlatformID.Unix) { System.Diagnostics.Process.Start("xdg-open", "\"" + page + "\""); }
+			else { System.Diagnostics.Process.Start(page); }
+		}
+
+		/// <summary>
 		/// SJISチェック
 		/// ※変換できない文字コードの場合「false」を返す。
 		/// </summary>

@@ -229,9 +229,7 @@ namespace HeaderFooterEditor
                     UnitCommon.ShowMsg(HeaderFooterEditor.Properties.Resources.Msg01);
 
                     // Helpページを開く
-                    // Mono on Unix does not hand a document on to xdg-open, so there xdg-open is started itself.
-                    if (Environment.OSVersion.Platform == PlatformID.Unix) { System.Diagnostics.Process.Start("xdg-open", "\"" + Path.Combine(PathHelp, Language, "index.html") + "\""); }
-                    else { System.Diagnostics.Process.Start(Path.Combine(PathHelp, Language, "index.html")); }
+                    UnitCommon.ShowHelp();
 
                     // アプリを終了させるためにreturn
                     return;
